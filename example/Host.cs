@@ -2,6 +2,7 @@
 // sends it one Repaint frame, then one frame an input line: `click X Y` or `key NAME`.
 using System;
 using System.Reflection;
+using System.Threading;
 using UnityEngine;
 
 public class Host {
@@ -10,6 +11,10 @@ public class Host {
 		string line;
 		while ((line = Console.ReadLine ()) != null)
 			Send (scene, line);
+		while (MonoBehaviour.running.Count > 0) {
+			Thread.Sleep (10);
+			MonoBehaviour.ResumeDue ();
+		}
 	}
 
 	public static mainscenecode1 Start (string[] args) {
@@ -40,6 +45,7 @@ public class Host {
 	static void Frame (mainscenecode1 scene, Event e) {
 		Event.current = e;
 		Call (scene, "OnGUI");
+		MonoBehaviour.ResumeDue ();
 	}
 
 	static void Call (mainscenecode1 scene, string message) {

@@ -3,11 +3,14 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 
 namespace UnityEngine {
 	public class Object {
 		public static void Destroy (Object obj) {
+			if (obj is Component component)
+				component.gameObject.components.Remove (component);
 		}
 	}
 
@@ -20,12 +23,23 @@ namespace UnityEngine {
 	}
 
 	public class MonoBehaviour : Component {
+		internal static List<IEnumerator> running = new List<IEnumerator> ();
+
 		public void StartCoroutine (IEnumerator routine) {
+			if (routine.MoveNext ())
+				running.Add (routine);
+		}
+
+		// The host calls this after each frame.
+		internal static void ResumeDue () {
+			foreach (IEnumerator routine in running.ToArray ())
+				if (!(routine.Current is WaitForSeconds wait && wait.until > DateTime.Now) && !routine.MoveNext ())
+					running.Remove (routine);
 		}
 	}
 
 	public class GameObject : Object {
-		List<Component> components = new List<Component> ();
+		internal List<Component> components = new List<Component> ();
 
 		public T AddComponent<T> () where T : Component, new() {
 			T component = new T ();
@@ -141,7 +155,13 @@ namespace UnityEngine {
 
 		public static bool Button (Rect position, string text, GUIStyle style) {
 			Print ("button", position, text);
-			return false;
+			Event e = Event.current;
+			// The point is on the screen; the rect is in GUI space, scaled around the pivot.
+			Vector2 scale = GUIUtility.scale, pivot = GUIUtility.pivot;
+			float x = pivot.x + (e.mousePosition.x - pivot.x) / scale.x;
+			float y = pivot.y + (e.mousePosition.y - pivot.y) / scale.y;
+			return e.type == EventType.MouseUp && x >= position.x && x < position.x + position.width
+				&& y >= position.y && y < position.y + position.height;
 		}
 	}
 
@@ -157,6 +177,7 @@ namespace UnityEngine {
 	public enum KeyCode { None, F9, F10 }
 
 	public class AudioClip : Object {
+		public string name;
 		public float length;
 	}
 
@@ -164,17 +185,26 @@ namespace UnityEngine {
 		public AudioClip clip;
 
 		public void Play () {
+			Console.WriteLine ($"AudioSource plays {clip.name} ({clip.length} s)");
 		}
 	}
 
 	public static class Resources {
 		public static Object Load (string path) {
-			return null;
+			string file = Path.Combine (AppContext.BaseDirectory, "Resources", path + ".wav");
+			if (!File.Exists (file))
+				return null;
+			// A canonical PCM WAV header: byte rate at 28, data size at 40.
+			byte[] wav = File.ReadAllBytes (file);
+			return new AudioClip { name = path, length = BitConverter.ToInt32 (wav, 40) / (float)BitConverter.ToInt32 (wav, 28) };
 		}
 	}
 
 	public class WaitForSeconds {
+		internal DateTime until;
+
 		public WaitForSeconds (float seconds) {
+			until = DateTime.Now.AddSeconds (seconds);
 		}
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -31,5 +32,20 @@ public class HostTests {
 			Assert.Contains (") " + button + "\n", screen);
 		Assert.Contains ("label (0, 680, 1366, 90) Copyright © 2013~2019 All rights reserved.\\n", screen);
 		Assert.Contains ("Ver.09172019", screen);
+	}
+
+	[Fact]
+	public void PlaySoundAndF10PlayTheClipUntilItEnds () {
+		mainscenecode1 scene = Host.Start (new[] { "1024", "768" });
+		string played = Run (() => {
+			Host.Send (scene, "click 190 625");
+			Assert.Equal (1.5f, scene.GetComponent<AudioSource> ().clip.length);
+			Host.Send (scene, "key F9");
+			Host.Send (scene, "key F10");
+		});
+		Assert.Equal (3, played.Split ("AudioSource plays voices/How are you doing today (1.5 s)").Length);
+		Thread.Sleep (1600);
+		Host.Send (scene, "key F9");
+		Assert.Null (scene.GetComponent<AudioSource> ());
 	}
 }
