@@ -9,9 +9,9 @@ public class Host {
 	public static void Main (string[] args) {
 		mainscenecode1 scene = Start (args);
 		string line;
-		while ((line = Console.ReadLine ()) != null)
+		while (!Application.quitting && (line = Console.ReadLine ()) != null)
 			Send (scene, line);
-		while (MonoBehaviour.running.Count > 0) {
+		while (!Application.quitting && MonoBehaviour.running.Count > 0) {
 			Thread.Sleep (10);
 			MonoBehaviour.ResumeDue ();
 		}

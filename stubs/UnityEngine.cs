@@ -120,11 +120,15 @@ namespace UnityEngine {
 
 	public static class Application {
 		public static bool runInBackground;
+		internal static bool quitting;
 
 		public static void OpenURL (string url) {
+			Console.WriteLine ("Application opens " + url);
 		}
 
 		public static void Quit () {
+			Console.WriteLine ("Application quits");
+			quitting = true;
 		}
 	}
 

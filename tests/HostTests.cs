@@ -48,4 +48,12 @@ public class HostTests {
 		Host.Send (scene, "key F9");
 		Assert.Null (scene.GetComponent<AudioSource> ());
 	}
+
+	[Fact]
+	public void LinkButtonsOpenTheirPagesAndQuitQuits () {
+		Console.SetIn (new StringReader ("click 450 480\nclick 10 10\nclick 800 480\nclick 620 480\nclick 190 625\n"));
+		string output = Run (() => Host.Main (new[] { "1366", "600" }));
+		string events = output.Substring (output.IndexOf ("Ver.09172019") + 13);
+		Assert.Equal ("Application opens " + pubvar.HelpBaseAddr + "\nApplication opens " + pubvar.serverBaseAddr + "\nApplication quits\n", events);
+	}
 }
