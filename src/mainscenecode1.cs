@@ -4,7 +4,7 @@ using System;
 
 public class mainscenecode1 : MonoBehaviour {
 	public GUISkin testGUIskin;
-	private pubvar xxx = new pubvar(); 
+	private pubvar pubvars = new pubvar(); 
 	private GUIStyle guiStyle = new GUIStyle(); 
 	private GUIStyle guiStyle2 = new GUIStyle();
 	private GUIStyle guiStyle3 = new GUIStyle();
@@ -14,7 +14,7 @@ public class mainscenecode1 : MonoBehaviour {
 		// Keeps running while the help or server page has focus in the browser.
 		Application.runInBackground = true;
 		pubvar.myScreenW = Screen.width;
-		xxx.AdjScale();
+		pubvars.AdjScale();
 
 		// contentOffset yields a Vector2 copy, so it is edited and then assigned back.
 		Vector2 temV = testGUIskin.customStyles[0].contentOffset;
@@ -90,8 +90,8 @@ public class mainscenecode1 : MonoBehaviour {
 
 		// Substring(8,4) takes the year: "Ver.09172019" gives "2019", so VerStr needs at least 12
 		// characters.
-		string y_VerStr = "Copyright © 2013~"+pubvar.VerStr.Substring(8,4)+" All rights reserved.\n"+pubvar.myCmpNm+"(Contoso Testing Services) Inc.\n"+ pubvar.VerStr ;
-		GUI.Label (new Rect (0, 680, pubvar.myScreenW, 90), y_VerStr, guiStyle);
+		string copyright = "Copyright © 2013~"+pubvar.VerStr.Substring(8,4)+" All rights reserved.\n"+pubvar.myCmpNm+"(Contoso Testing Services) Inc.\n"+ pubvar.VerStr ;
+		GUI.Label (new Rect (0, 680, pubvar.myScreenW, 90), copyright, guiStyle);
 
 	}
 
@@ -102,18 +102,18 @@ public class mainscenecode1 : MonoBehaviour {
 
 
 	IEnumerator PlaySingleSound() {
-		AudioSource yaudio = GetComponent<AudioSource>();
+		AudioSource audioSource = GetComponent<AudioSource>();
 		// Each press adds a new source, so clips may overlap; each source is destroyed after its
 		// clip's length.
-		yaudio = gameObject.AddComponent<AudioSource>(); 
+		audioSource = gameObject.AddComponent<AudioSource>(); 
 		
 		string y_temStr = "How are you doing today";
 		
 		// Without this resource the clip is null and clip.length throws.
-		yaudio.clip = (AudioClip) Resources.Load("voices/"+ y_temStr);
-		yaudio.Play();
-		yield return new WaitForSeconds(yaudio.clip.length);
-		Destroy(yaudio);
+		audioSource.clip = (AudioClip) Resources.Load("voices/"+ y_temStr);
+		audioSource.Play();
+		yield return new WaitForSeconds(audioSource.clip.length);
+		Destroy(audioSource);
 	}
 
 }
