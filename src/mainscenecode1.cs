@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System;
 
 public class mainscenecode1 : MonoBehaviour {
 	public GUISkin testGUIskin;
@@ -80,11 +79,11 @@ public class mainscenecode1 : MonoBehaviour {
 
 
 		Event e = Event.current;
-		if (e.type == EventType.KeyDown && (int)e.keyCode ==Convert.ToInt32(KeyCode.F10)) {
+		if (e.type == EventType.KeyDown && e.keyCode == KeyCode.F10) {
 			StartCoroutine(PlaySingleSound());
 		}
 
-		guiStyle.normal.textColor = pubvar.mycolor7; //  mycolor7
+		guiStyle.normal.textColor = pubvar.mycolor7;
 		guiStyle.fontSize = 20;
 		guiStyle.alignment = TextAnchor.MiddleCenter;
 
@@ -102,15 +101,12 @@ public class mainscenecode1 : MonoBehaviour {
 
 
 	IEnumerator PlaySingleSound() {
-		AudioSource audioSource = GetComponent<AudioSource>();
 		// Each press adds a new source, so clips may overlap; each source is destroyed after its
 		// clip's length.
-		audioSource = gameObject.AddComponent<AudioSource>(); 
-		
-		string y_temStr = "How are you doing today";
+		AudioSource audioSource = gameObject.AddComponent<AudioSource>(); 
 		
 		// Without this resource the clip is null and clip.length throws.
-		audioSource.clip = (AudioClip) Resources.Load("voices/"+ y_temStr);
+		audioSource.clip = (AudioClip) Resources.Load("voices/How are you doing today");
 		audioSource.Play();
 		yield return new WaitForSeconds(audioSource.clip.length);
 		Destroy(audioSource);

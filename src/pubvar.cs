@@ -74,7 +74,7 @@ public class pubvar {
 		
 		// myScreenW must be set first; integer halving puts the pivot at 683 for a width of 1366,
 		// on the top edge.
-		pivotPoint = new Vector2 ((float)(myScreenW / 2), 0.0f);
+		pivotPoint = new Vector2 (myScreenW / 2, 0.0f);
 
 	}
 
